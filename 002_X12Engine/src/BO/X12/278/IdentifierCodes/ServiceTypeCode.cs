@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+
+namespace X12Engine.BO.X12._278.IdentifierCodes
+{
+    public class ServiceTypeCode : IDENTIFIER_LIST
+    {
+        public ServiceTypeCode()
+        {
+            _identifiers = new List<IDENTIFIER>();
+            _identifiers.Add(new IDENTIFIER("1", "Medical Care"));
+            _identifiers.Add(new IDENTIFIER("2", "Surgical"));
+            _identifiers.Add(new IDENTIFIER("3", "Consultation"));
+            _identifiers.Add(new IDENTIFIER("4", "Diagnostic X-Ray"));
+            _identifiers.Add(new IDENTIFIER("5", "Diagnostic Lab"));
+            _identifiers.Add(new IDENTIFIER("6", "Radiation Therapy"));
+            _identifiers.Add(new IDENTIFIER("7", "Anesthesia"));
+            _identifiers.Add(new IDENTIFIER("8", "Surgical Assistance"));
+            _identifiers.Add(new IDENTIFIER("11", "Used Durable Medical Equipment"));
+            _identifiers.Add(new IDENTIFIER("12", "Durable Medical Equipment Purchase"));
+            _identifiers.Add(new IDENTIFIER("14", "Renal Supplies in the Home"));
+            _identifiers.Add(new IDENTIFIER("15", "Alternate Method Dialysis"));
+            _identifiers.Add(new IDENTIFIER("16", "Chronic Renal Disease (CRD) Equipment"));
+            _identifiers.Add(new IDENTIFIER("17", "Pre-Admission Testing"));
+            _identifiers.Add(new IDENTIFIER("18", "Durable Medical Equipment Rental"));
+            _identifiers.Add(new IDENTIFIER("20", "Second Surgical Opinion"));
+            _identifiers.Add(new IDENTIFIER("21", "Third Surgical Opinion"));
+            _identifiers.Add(new IDENTIFIER("23", "Diagnostic Dental"));
+            _identifiers.Add(new IDENTIFIER("24", "Periodontics"));
+            _identifiers.Add(new IDENTIFIER("25", "Restorative"));
+            _identifiers.Add(new IDENTIFIER("26", "Endodontics"));
+            _identifiers.Add(new IDENTIFIER("27", "Maxillofacial Prosthetics"));
+            _identifiers.Add(new IDENTIFIER("28", "Adjunctive Dental Services"));
+            _identifiers.Add(new IDENTIFIER("32", "Plan Waiting Period"));
+            _identifiers.Add(new IDENTIFIER("33", "Chiropractic"));
+            _identifiers.Add(new IDENTIFIER("35", "Dental Care"));
+            _identifiers.Add(new IDENTIFIER("36", "Dental Crowns"));
+            _identifiers.Add(new IDENTIFIER("37", "Dental Accident"));
+            _identifiers.Add(new IDENTIFIER("38", "Orthodontics"));
+            _identifiers.Add(new IDENTIFIER("39", "Prosthodontics"));
+            _identifiers.Add(new IDENTIFIER("40", "Oral Surgery"));
+            _identifiers.Add(new IDENTIFIER("42", "Home Health Care"));
+            _identifiers.Add(new IDENTIFIER("44", "Home Health Visits"));
+            _identifiers.Add(new IDENTIFIER("45", "Hospice"));
+            _identifiers.Add(new IDENTIFIER("46", "Respite Care"));
+            _identifiers.Add(new IDENTIFIER("54", "Long Term Care"));
+            _identifiers.Add(new IDENTIFIER("56", "Medically Related Transportation"));
+            _identifiers.Add(new IDENTIFIER("61", "In-vitro Fertilization"));
+            _identifiers.Add(new IDENTIFIER("62", "MRI/CAT Scan"));
+            _identifiers.Add(new IDENTIFIER("63", "Donor Procedures"));
+            _identifiers.Add(new IDENTIFIER("64", "Acupuncture"));
+            _identifiers.Add(new IDENTIFIER("65", "Newborn Care"));
+            _identifiers.Add(new IDENTIFIER("66", "Pathology"));
+            _identifiers.Add(new IDENTIFIER("67", "Smoking Cessation"));
+            _identifiers.Add(new IDENTIFIER("68", "Well Baby Care"));
+            _identifiers.Add(new IDENTIFIER("69", "Maternity"));
+            _identifiers.Add(new IDENTIFIER("70", "Transplants"));
+            _identifiers.Add(new IDENTIFIER("71", "Audiology Exam"));
+            _identifiers.Add(new IDENTIFIER("72", "Inhalation Therapy"));
+            _identifiers.Add(new IDENTIFIER("73", "Diagnostic Medical"));
+            _identifiers.Add(new IDENTIFIER("74", "Private Duty Nursing"));
+            _identifiers.Add(new IDENTIFIER("75", "Prosthetic Device"));
+            _identifiers.Add(new IDENTIFIER("76", "Dialysis"));
+            _identifiers.Add(new IDENTIFIER("77", "Otological Exam"));
+            _identifiers.Add(new IDENTIFIER("78", "Chemotherapy"));
+            _identifiers.Add(new IDENTIFIER("79", "Allergy Testing"));
+            _identifiers.Add(new IDENTIFIER("80", "Immunizations"));
+            _identifiers.Add(new IDENTIFIER("82", "Family Planning"));
+            _identifiers.Add(new IDENTIFIER("83", "Infertility"));
+            _identifiers.Add(new IDENTIFIER("84", "Abortion"));
+            _identifiers.Add(new IDENTIFIER("85", "AIDS"));
+            _identifiers.Add(new IDENTIFIER("86", "Emergency Services"));
+            _identifiers.Add(new IDENTIFIER("87", "Cancer"));
+            _identifiers.Add(new IDENTIFIER("88", "Pharmacy"));
+            _identifiers.Add(new IDENTIFIER("93", "Podiatry"));
+            _identifiers.Add(new IDENTIFIER("A4", "Psychiatric"));
+            _identifiers.Add(new IDENTIFIER("A6", "Psychotherapy"));
+            _identifiers.Add(new IDENTIFIER("A9", "Rehabilitation"));
+            _identifiers.Add(new IDENTIFIER("AD", "Occupational Therapy"));
+            _identifiers.Add(new IDENTIFIER("AE", "Physical Medicine"));
+            _identifiers.Add(new IDENTIFIER("AF", "Speech Therapy"));
+            _identifiers.Add(new IDENTIFIER("AG", "Skilled Nursing Care"));
+            _identifiers.Add(new IDENTIFIER("AH", "Skilled Nursing Care - Room and Board"));
+            _identifiers.Add(new IDENTIFIER("AI", "Substance Abuse"));
+            _identifiers.Add(new IDENTIFIER("AJ", "Alcoholism"));
+            _identifiers.Add(new IDENTIFIER("AK", "Drug Addiction"));
+            _identifiers.Add(new IDENTIFIER("AL", "Vision (Optometry)"));
+            _identifiers.Add(new IDENTIFIER("AR", "Experimental Drug Therapy"));
+            _identifiers.Add(new IDENTIFIER("B1", "Burn Care"));
+            _identifiers.Add(new IDENTIFIER("BB", "Partial Hospitalization (Psychiatric)"));
+            _identifiers.Add(new IDENTIFIER("BC", "Day Care (Psychiatric)"));
+            _identifiers.Add(new IDENTIFIER("BD", "Cognitive Therapy"));
+            _identifiers.Add(new IDENTIFIER("BE", "Massage Therapy"));
+            _identifiers.Add(new IDENTIFIER("BF", "Pulmonary Rehabilitation"));
+            _identifiers.Add(new IDENTIFIER("BG", "Cardiac Rehabilitation"));
+            _identifiers.Add(new IDENTIFIER("BL", "Cardiac"));
+            _identifiers.Add(new IDENTIFIER("BN", "Castrointestinal"));
+            _identifiers.Add(new IDENTIFIER("BP", "Endocrine"));
+            _identifiers.Add(new IDENTIFIER("BQ", "Neurology"));
+            _identifiers.Add(new IDENTIFIER("BS", "Invasive Procedures"));
+            _identifiers.Add(new IDENTIFIER("BY", "Physician Visit - Office: Sick"));
+            _identifiers.Add(new IDENTIFIER("BZ", "Physician Visit - Office: Well"));
+            _identifiers.Add(new IDENTIFIER("C1", "Coronary Care"));
+            _identifiers.Add(new IDENTIFIER("CQ", "Case Management"));
+            _identifiers.Add(new IDENTIFIER("GY", "Allergy"));
+            _identifiers.Add(new IDENTIFIER("IC", "Intensive Care"));
+            _identifiers.Add(new IDENTIFIER("MH", "Mental Health"));
+            _identifiers.Add(new IDENTIFIER("NI", "Neonatal Intensive Care"));
+            _identifiers.Add(new IDENTIFIER("ON", "Oncology"));
+            _identifiers.Add(new IDENTIFIER("PT", "Physical Therapy"));
+            _identifiers.Add(new IDENTIFIER("PU", "Pulmonary"));
+            _identifiers.Add(new IDENTIFIER("RN", "Renal"));
+            _identifiers.Add(new IDENTIFIER("RT", "Residential Psychiatric Treatment"));
+            _identifiers.Add(new IDENTIFIER("TC", "Transitional Care"));
+            _identifiers.Add(new IDENTIFIER("TN", "Transitional Nursery Care"));
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using X12Engine.BO.X12._278.XModel;
+using X12Engine.BLL.X12._278.Common;
+using X12Engine.BO.X12._278;
+
+namespace X12Engine.BLL.X12._278.XParse
+{
+    public static class RequesterDetailManager
+    {
+        /// <summary>
+        /// Takes a 278 request and parses it into a requester business object
+        /// </summary>
+        /// <param name="loop">the entire 278 request as a string</param>
+        /// <returns>a requester business object</returns>
+        public static X12Engine.BO.X12._278.XModel.RequesterDetail Parse(string loop)
+        {
+           RequesterDetail detail = new RequesterDetail();
+           List<AAA> validations = new List<AAA>();
+            string[] segments = loop.Split(Settings.Segment_Terminator);
+            if (segments != null)
+            {
+                foreach (string s in segments)
+                {
+                    if (string.IsNullOrEmpty(s))
+                    {
+                        continue;
+                    }
+
+                    string[] elements = s.Split(Settings.Data_Element_Separator);
+                    if (elements != null && !string.IsNullOrEmpty( elements[0]))
+                    {
+                        string segmentIdentifier = elements[0].ToUpper();
+
+                        switch (segmentIdentifier)
+                        {
+                            case (SegmentType._HL): detail.RequesterLevel = HLManager.Parse(s, ref validations); break;
+                            default:
+                                if (Utils.IsEntitySegment(segmentIdentifier))
+                                {
+                                    detail.RequesterName = EntityBaseManager.Parse(s, detail.RequesterName);
+                                }
+                                else
+                                {
+                                    detail.Other = DetailBaseManager.Parse(s, detail.Other);
+                                }
+                               break;
+                        }
+                    }
+                }
+                detail.RequestValidation = validations;
+            }
+
+            return detail;
+
+        }
+    }
+}
