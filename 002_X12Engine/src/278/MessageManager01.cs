@@ -128,17 +128,17 @@ namespace X12Engine.BLL.X12._278
                                            messageBase.VendorQualifier = providerIdQualifier;
                                            if (providerIdQualifier == "24" || providerIdQualifier=="34")
                                            {
-                                               feeVendors = AuthorizationManager.GetVendorByIDNumber(providerID, ref messageBase);
+                                               feeVendors = new AuthorizationManager().GetVendorByIDNumber(providerID, ref messageBase);
                                                vendorIDNumber = providerID;
                                            }
                                            else if (providerIdQualifier == "XV")
                                            {
-                                               feeVendors = AuthorizationManager.GetVendorByMedicareIDNumber(providerID, ref messageBase);
+                                               feeVendors = new AuthorizationManager().GetVendorByMedicareIDNumber(providerID, ref messageBase);
                                                medicareID = providerID;
                                            }
                                            else if (providerIdQualifier == "XX")
                                            {
-                                               feeVendors = AuthorizationManager.GetVendorByNPI(providerID, ref messageBase);
+                                               feeVendors = new AuthorizationManager().GetVendorByNPI(providerID, ref messageBase);
                                                feeVendorNPI = providerID;
                                            }
                                             if (!messageBase.ValidConnection)
@@ -238,7 +238,7 @@ namespace X12Engine.BLL.X12._278
                                             messageBase.SSN = SSN;
                                             messageBase.NameFirst = userFirstName;
                                             messageBase.NameLast = userLastName;
-                                            sPatients=AuthorizationManager.GetPatient(SSN);
+                                            sPatients=new AuthorizationManager().GetPatient(SSN);
                                             List<SPatient> sPatientsTemp = new List<SPatient>();
                                             foreach (SFeeVendor sFeeVendor in feeVendors)
                                             {
@@ -467,11 +467,11 @@ namespace X12Engine.BLL.X12._278
                                             }
                                             if (multiPatient && skipAdmissionDateCheck)
                                             {
-                                                List<PatientVendor> patientVendor=AuthorizationManager.GetPatientVendor(SSN, eventFromDate, eventToDate,admissionDateFrom,admissionDateTo,vendorIDNumber,feeVendorNPI,medicareID);
+                                                List<PatientVendor> patientVendor=new AuthorizationManager().GetPatientVendor(SSN, eventFromDate, eventToDate,admissionDateFrom,admissionDateTo,vendorIDNumber,feeVendorNPI,medicareID);
                                                
                                                 if (patientVendor.Count > 0)
                                                 {
-                                                    SPatient patient = AuthorizationManager.GetPatientBySID(patientVendor[0].PatientSID);
+                                                    SPatient patient = new AuthorizationManager().GetPatientBySID(patientVendor[0].PatientSID);
                                                     string patientLastName = patient.PatientLastName.Length > 5 ? patient.PatientLastName.ToUpper().Substring(0, 5) : patient.PatientLastName.ToUpper();
                                                     string userLastNameCompare = userLastName.Length > 5 ? userLastName.ToUpper().Substring(0, 5) : userLastName.ToUpper();
                                                     if (patientLastName != userLastNameCompare || userLastName.Length == 0)
@@ -498,7 +498,7 @@ namespace X12Engine.BLL.X12._278
                                                     List<SFeeVendor> feeVendorName = new List<SFeeVendor>();
                                                     foreach (PatientVendor pv in patientVendor)
                                                     {
-                                                        feeVendorName.Add(AuthorizationManager.GetVendorBySID(pv.FeeVendorSID));
+                                                        feeVendorName.Add(new AuthorizationManager().GetVendorBySID(pv.FeeVendorSID));
                                                     }
                                                     messageBase.FeeVendors = feeVendorName;
                                                 }

@@ -33,6 +33,11 @@ namespace X12Engine.BO.X12._278
 		private string _GroupControlNumber = "";
 		private string _EventTraceNumber = "";
 		private List<SqlCommand> _SqlCommands = new List<SqlCommand>();
+		private DateTime? _EventFromDate;
+		private DateTime? _EventToDate;
+		private DateTime? _IssueDate;
+		private DateTime? _AdmissionDateFrom;
+		private DateTime? _AdmissionDateTo;
 
 		public string ErrorMessage = "";
 
@@ -114,6 +119,31 @@ namespace X12Engine.BO.X12._278
 		{
 			get { return _SqlCommands; }
 			set { _SqlCommands = value; }
+		}
+		public DateTime? EventFromDate
+		{
+			get { return _EventFromDate; }
+			set { _EventFromDate = value; }
+		}
+		public DateTime? EventToDate
+		{
+			get { return _EventToDate; }
+			set { _EventToDate = value; }
+		}
+		public DateTime? IssueDate
+		{
+			get { return _IssueDate; }
+			set { _IssueDate = value; }
+		}
+		public DateTime? AdmissionDateFrom
+		{
+			get { return _AdmissionDateFrom; }
+			set { _AdmissionDateFrom = value; }
+		}
+		public DateTime? AdmissionDateTo
+		{
+			get { return _AdmissionDateTo; }
+			set { _AdmissionDateTo = value; }
 		}
 		public ISA InterchangeControlHeader
 		{
