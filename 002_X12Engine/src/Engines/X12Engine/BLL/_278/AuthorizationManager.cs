@@ -250,7 +250,7 @@ namespace X12Engine.BLL.X12._278
                     if (processedMessage.Contains(seValue))
                     {
                         string[] invalidSEValue = processedMessage.Split(new string[] { seValue }, StringSplitOptions.None);
-                        outMsg = outMsg + seValue + ds + invalidSEValue[1];
+                        outMsg = outMsg + seValue + invalidSEValue[1];
                     }
                 }
                 catch (Exception)
@@ -369,7 +369,7 @@ namespace X12Engine.BLL.X12._278
                                             }
                                         }
                                     }
-                                    feeAuthorizations.Add(ParseFeeAuthorization(dr,stringBuilder.ToString()));
+                                    feeAuthorizations.Add(ParseFeeAuthorization(dr,stringBuilder.ToString().Trim()));
                                 }
                             }
                         }
