@@ -13,10 +13,6 @@ namespace X12Engine.BO.X12._278
         {
             get { return _code; }
         }
-        public string Description
-        {
-            get { return _description; }
-        }
         public IDENTIFIER(string code)
         {
             _code = code;
