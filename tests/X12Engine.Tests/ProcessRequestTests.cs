@@ -73,6 +73,16 @@ namespace X12Engine.Tests
         }
 
         [Fact]
+        public void EachPatientEventIsAnsweredForItsOwnDates()
+        {
+            string response = new AuthorizationManager().ProcessRequest(Request.Replace("HL*4*3*EV*0~", "HL*4*3*EV*1~").Replace("SE*14*0001~",
+                "HL*5*3*EV*0~TRN*1*222099*9012345678~UM*HS*I*1~DTP*AAH*RD8*20250101-20250131~SE*18*0001~"));
+
+            Assert.Contains("HL*4*3*EV*1~TRN*1*111099*9012345678~UM*HS*I*1~HCR*A1*9300-P9300-A9300~", response);
+            Assert.Contains("HL*5*3*EV*0~TRN*1*222099*9012345678~AAA*N**AA*C~", response);
+        }
+
+        [Fact]
         public void DatabaseOutOfReachGivesTheErrorResponse()
         {
             Settings.DBConnectionString = "Server=localhost;Port=1;Database=aat;User Id=aat;Password=aat";

@@ -453,6 +453,12 @@ namespace X12Engine.BLL.X12._278
                                             messageBase.IssueDate = issueDate;
                                             messageBase.AdmissionDateFrom = admissionDateFrom;
                                             messageBase.AdmissionDateTo = admissionDateTo;
+                                            patientEventDetail.FromDate = eventFromDate;
+                                            patientEventDetail.ToDate = eventToDate;
+                                            patientEventDetail.IssueDateFrom = issueDate;
+                                            patientEventDetail.IssueDateTo = issueDate;
+                                            patientEventDetail.AdmissionDateFrom = admissionDateFrom;
+                                            patientEventDetail.AdmissionDateTo = admissionDateTo;
                                             string requestType = patientEventDetail.HealthCareServicesReviewInformation != null && 
                                                 patientEventDetail.HealthCareServicesReviewInformation.RequestCategoryCode != null  ?
                                                 patientEventDetail.HealthCareServicesReviewInformation.RequestCategoryCode.Code : "";

@@ -57,16 +57,7 @@ namespace X12Engine.BLL.X12._278
                                 messageBase.XMessage.Add(message);
                                 if (message.ErrorFound)
                                     messageBase.ErrorFound = true;
-                                foreach (PatientEventDetail ped in message.PatientEventDetail)
-                                {
-                                    ped.FromDate = messageBase.EventFromDate;
-                                    ped.ToDate = messageBase.EventToDate;
-                                    ped.IssueDateFrom = messageBase.IssueDate;
-                                    ped.IssueDateTo = messageBase.IssueDate;
-                                    ped.AdmissionDateFrom = messageBase.AdmissionDateFrom;
-                                    ped.AdmissionDateTo = messageBase.AdmissionDateTo;
-                                    messageBase.PatientEventDetails.Add(ped);
-                                }
+                                messageBase.PatientEventDetails.AddRange(message.PatientEventDetail);
                                 transaction = string.Empty;
                             }
                             break;
