@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using X12Engine.BLL.X12._278;
+using X12Engine.BLL.X12._278.XParse;
 using X12Engine.BO.X12._278;
 using Xunit;
 
@@ -50,6 +51,28 @@ namespace X12Engine.Tests
             Assert.Equal("QQ", nm1.EntityIdentifierCode.Code);
             AAA aaa = Assert.Single(requestValidation);
             Assert.Equal("AAA*N**15*C~", aaa.ToString());
+        }
+
+        [Fact]
+        public void LoopParsersSkipASegmentWithoutElements()
+        {
+            Assert.Equal("4", PatientEventDetailManager.Parse("HL*4*3*EV*0~TRN*1*111099*9012345678~\r\n").PatientEventLevel.HierarchicalIdNumber);
+            Assert.Equal("5", ServiceDetailManager.Parse("HL*5*4*SS*0~UM*HS*I*1~\r\n").ServiceLevel.HierarchicalIdNumber);
+        }
+
+        [Fact]
+        public void RejectionsFollowTheTraceNumber()
+        {
+            List<AAA> requestValidation = new List<AAA>();
+            BO.X12._278._005010X217.PatientEventDetail patientEvent = new BO.X12._278._005010X217.PatientEventDetail();
+            patientEvent.PatientEventTraceNumber = new List<TRN> { TRNManager.Parse("TRN*1*111099*9012345678", ref requestValidation) };
+            patientEvent.RequestValidation = new List<AAA> { AAAManager.GetAAA("N", "AA", "C", "") };
+            patientEvent.PatientEventProviderName = new List<EntityBase> { EntityBaseManager.Parse("NM1*SJ*1*SMITH", null) };
+            DetailBase other = DetailBaseManager.Parse("MSG*TEXT", DetailBaseManager.Parse("TRN*1*111099*9012345678", null));
+            other.RequestValidation.Add(AAAManager.GetAAA("N", "AA", "C", ""));
+
+            Assert.StartsWith("TRN*1*111099*9012345678~AAA*N**AA*C~NM1*SJ", patientEvent.ToString());
+            Assert.Equal("TRN*1*111099*9012345678~AAA*N**AA*C~MSG*TEXT~", other.ToString());
         }
     }
 }

@@ -29,7 +29,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                     if (fields != null && !string.IsNullOrEmpty(fields[0]))
                     {
                         string segmentId = fields[0].ToUpper();
-                        string tmpSegment = fields[1].ToUpper();
+                        string tmpSegment = fields.Length > 1 ? fields[1].ToUpper() : "";
 
                         if (segmentId == "HL")
                             patientEventDetail.PatientEventLevel = HLManager.Parse(segment);

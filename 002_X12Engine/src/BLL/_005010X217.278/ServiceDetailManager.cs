@@ -28,7 +28,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                     if (fields != null && !string.IsNullOrEmpty(fields[0]))
                     {
                         string segmentId = fields[0].ToUpper();
-                        string tmpSegment = fields[1].ToUpper();
+                        string tmpSegment = fields.Length > 1 ? fields[1].ToUpper() : "";
 
                         if (segmentId == "HL")
                             serviceDetail.ServiceLevel = HLManager.Parse(segment);
@@ -51,7 +51,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                             serviceDetail.PreviousReviewAuthorizationNumber = REFManager.Parse(segment);
 
                         else if (segmentId == "REF" && tmpSegment == "NT")
-                            serviceDetail.PreviousReviewAuthorizationNumber = REFManager.Parse(segment);
+                            serviceDetail.PreviousReviewAdministrativeReferenceNumber = REFManager.Parse(segment);
 
                         else if (segmentId == "DTP" && tmpSegment == "472")
                             serviceDetail.ServiceDate = DTPManager.Parse(segment);

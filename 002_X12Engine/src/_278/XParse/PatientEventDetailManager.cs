@@ -39,7 +39,7 @@ namespace X12Engine.BLL.X12._278.XParse
                     {
                         // Segment ID
                         string segmentIdentifier = elements[0].ToUpper();
-                        string q = elements[1].ToUpper();
+                        string q = elements.Length > 1 ? elements[1].ToUpper() : "";
                         switch (segmentIdentifier)
                         {
                             case SegmentType._HL: detail.PatientEventLevel = HLManager.Parse(s, ref validations); break;
@@ -135,6 +135,7 @@ namespace X12Engine.BLL.X12._278.XParse
                                     {
                                         isEVProvider = false;
                                         isEVTransport = false;
+                                        detail.AdditionalPatientInformationContactName = EntityBaseManager.Parse(s, detail.AdditionalPatientInformationContactName);
                                     }
                                     else if (isEVProvider)
                                     {

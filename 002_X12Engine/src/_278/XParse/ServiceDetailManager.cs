@@ -35,7 +35,7 @@ namespace X12Engine.BLL.X12._278.XParse
                     {
                         // Segment ID
                         string segmentIdentifier = elements[0].ToUpper();
-                        string q = elements[1].ToUpper();
+                        string q = elements.Length > 1 ? elements[1].ToUpper() : "";
 
                         switch (segmentIdentifier)
                         {
@@ -47,7 +47,7 @@ namespace X12Engine.BLL.X12._278.XParse
                             case SegmentType._UM: detail.HealthCareServicesReviewInformation = UMManager.Parse(s, ref validations); break;
                             case SegmentType._HCR: detail.HealthCareServicesReview = HCRManager.Parse(s, ref validations); break;
                             case SegmentType._REF when q == "BB": detail.PreviousReviewAuthorizationNumber = REFManager.Parse(s, ref validations); break;
-                            case SegmentType._REF when q == "NT": detail.PreviousReviewAuthorizationNumber = REFManager.Parse(s, ref validations); break;
+                            case SegmentType._REF when q == "NT": detail.PreviousReviewAdministrativeReferenceNumber = REFManager.Parse(s, ref validations); break;
                             case SegmentType._DTP when q == DateQualifier._472: detail.ServiceDate = DTPManager.Parse(s, ref validations); break;
                             case SegmentType._DTP when q == DateQualifier._102: detail.CertificationIssueDate = DTPManager.Parse(s, ref validations); break;
                             case SegmentType._DTP when q == DateQualifier._036: detail.CertificationExpirationDate = DTPManager.Parse(s, ref validations); break;

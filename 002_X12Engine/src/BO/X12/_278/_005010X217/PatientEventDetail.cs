@@ -540,6 +540,15 @@ namespace X12Engine.BO.X12._278._005010X217
 				}
 			}
 
+			// AAA
+			if (this._requestValidation != null)
+			{
+				foreach (AAA aaa in this._requestValidation)
+				{
+					sSegment += aaa.ToString();
+				}
+			}
+
 			// UM
 			if (this._healthCareServicesReviewInformation != null)
 				sSegment += this._healthCareServicesReviewInformation.ToString();
@@ -723,15 +732,6 @@ namespace X12Engine.BO.X12._278._005010X217
 				foreach (EntityBase entity in this._patientEventTransportInformation)
 				{
 					sSegment += entity.ToString();
-				}
-			}
-
-			// AAA
-			if (this._requestValidation != null)
-			{
-				foreach (AAA aaa in this._requestValidation)
-				{
-					sSegment += aaa.ToString();
 				}
 			}
 

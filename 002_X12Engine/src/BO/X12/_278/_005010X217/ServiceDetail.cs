@@ -334,6 +334,15 @@ namespace X12Engine.BO.X12._278._005010X217
 				}
 			}
 
+			// AAA
+			if (this._requestValidation != null)
+			{
+				foreach (AAA aaa in this._requestValidation)
+				{
+					sSegment += aaa.ToString();
+				}
+			}
+
 			// UM
 			if (this._healthCareServicesReviewInformation != null)
 				sSegment += this._healthCareServicesReviewInformation.ToString();
@@ -464,15 +473,6 @@ namespace X12Engine.BO.X12._278._005010X217
 			// PER
 			if (this._additionalServiceInformationContactName != null)
 				sSegment += this._additionalServiceInformationContactName.ToString();
-
-			// AAA
-			if (this._requestValidation != null)
-			{
-				foreach (AAA aaa in this._requestValidation)
-				{
-					sSegment += aaa.ToString();
-				}
-			}
 
 			return sSegment;
 		}

@@ -18,7 +18,7 @@ namespace X12Engine.BLL.X12._278._005010X215 {
                     String[] elements = segment.Split(Settings.Data_Element_Separator.ToString().ToCharArray());
                     if(elements!=null && !String.IsNullOrEmpty(elements[0])) {
                         String segmentID = elements[0].ToUpper();
-                        String elementID = elements[1].ToUpper();
+                        String elementID = elements.Length > 1 ? elements[1].ToUpper() : "";
                         if(segmentID == "HL")
                             value.ServiceLevel = BLL.X12._278.HLManager.Parse(segment);
                         else if(segmentID == "TRN") {

@@ -478,6 +478,14 @@ namespace X12Engine.BO.X12._278
                 }
             }
 
+            if (_requestValidation != null)
+            {
+                foreach (AAA objAAA in _requestValidation)
+                {
+                    strReturn += objAAA.ToString();
+                }
+            }
+
             if (_healthCareServicesReviewInformation != null)
                 strReturn += _healthCareServicesReviewInformation.ToString();
 
@@ -565,14 +573,6 @@ namespace X12Engine.BO.X12._278
 
             if (_messageText != null)
                 strReturn += _messageText.ToString();
-
-            if (_requestValidation != null)
-            {
-                foreach (AAA objAAA in _requestValidation)
-                {
-                    strReturn += objAAA.ToString();
-                }
-            }
                         
             return strReturn;
 
