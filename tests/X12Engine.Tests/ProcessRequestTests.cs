@@ -55,6 +55,9 @@ namespace X12Engine.Tests
         [InlineData("IL*1*L9300", "IL*1*SMITH", "AAA*N**65*C~")]
         [InlineData("PI*842610001~HL", "PI*842610009~HL", "HL*1**20*1~AAA*N**79*C~")]
         [InlineData("BHT*0007*13", "BHT*0007*01", "HL*1**20*1~AAA*N**42*C~SE*5*0001~")]
+        [InlineData("~SE*14", "~HL*5*4*SS*0~UM*SC*I*1~SE*14", "AAA*N**AA*C~")]
+        [InlineData("~SE*14", "~HI*ABK:R69*XYZ:R50~SE*14", "AAA*N**AF*C~")]
+        [InlineData("~SE*14", "~NM1*CA*9*AMBULANCE CO~SE*14", "AAA*N**AA*C~")]
         public void RequestErrorIsAnsweredWithItsAAA(string from, string to, string expected)
         {
             string response = Process(from, to);
@@ -70,6 +73,24 @@ namespace X12Engine.Tests
 
             object responseId = AATCommonTests.Sql("SELECT max(ResponseId) FROM app.ResponseLog");
             Assert.Contains("AAA*N**AA*C~UM*HS*I*1~REF*NT*" + responseId + "~SE*", response);
+        }
+
+        [Fact]
+        public void ServiceLoopIsAnsweredWithItsReferences()
+        {
+            string response = new AuthorizationManager().ProcessRequest(Request.Replace("20261201-20261231", "20250101-20250131")
+                .Replace("~SE*14", "~HL*5*4*SS*0~UM*HS*I*1~REF*BB*AUTH1~REF*NT*ADM1~SE*14"));
+
+            Assert.Contains("~HL*5*4*SS*0~UM*HS*I*1~REF*BB*AUTH1~REF*NT*ADM1~SE*", response);
+        }
+
+        [Fact]
+        public void EachTransactionSetNumbersItsLoopsFromOne()
+        {
+            string transactionSet = Request.Substring(Request.IndexOf("ST*"), Request.IndexOf("GE*") - Request.IndexOf("ST*"));
+            string response = new AuthorizationManager().ProcessRequest(Request.Replace("GE*1*1~", transactionSet.Replace("*0001", "*0002") + "GE*2*1~"));
+
+            Assert.Contains("~BHT*0007*11*REF123*20261210*1200*18~HL*1**20*1~", response.Substring(response.IndexOf("ST*278*0002")));
         }
 
         [Fact]

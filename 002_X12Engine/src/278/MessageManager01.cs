@@ -669,7 +669,6 @@ namespace X12Engine.BLL.X12._278
                                             ServiceDetail serviceDetail = new ServiceDetail();
                                             serviceDetail = ServiceDetailManager.Parse(parentTransaction);
                                             int serviceProviderNameCount = 0;
-                                            if (serviceDetail.ServiceProviderName != null)
                                             {
                                                 string requestType = serviceDetail.HealthCareServicesReviewInformation != null && serviceDetail.HealthCareServicesReviewInformation.RequestCategoryCode != null  ?
                                                     serviceDetail.HealthCareServicesReviewInformation.RequestCategoryCode.Code : "";
@@ -724,10 +723,13 @@ namespace X12Engine.BLL.X12._278
                                                     || serviceType == "39" || serviceType == "40" || serviceType == "41")
                                                     messageBase.QueueId = 8;
 
-                                                foreach (EntityBase eb in serviceDetail.ServiceProviderName)
+                                                if (serviceDetail.ServiceProviderName != null)
                                                 {
-                                                    if (eb.RequestValidation.Count > 0)
-                                                        serviceProviderNameCount++;
+                                                    foreach (EntityBase eb in serviceDetail.ServiceProviderName)
+                                                    {
+                                                        if (eb.RequestValidation.Count > 0)
+                                                            serviceProviderNameCount++;
+                                                    }
                                                 }
 
                                                 int sdCount = serviceDetail.RequestValidation != null ? serviceDetail.RequestValidation.Count : 0;

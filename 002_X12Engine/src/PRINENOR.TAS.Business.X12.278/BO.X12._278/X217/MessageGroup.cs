@@ -179,7 +179,7 @@ namespace X12Engine.BO.X12._278._005010X217
 
 					foreach (PatientEventDetail patientEventDetail in _message.PatientEventDetail)
 					{
-						if (patientEventDetail.EventDate.DateTimePeriod.Length == 0)
+						if (patientEventDetail.EventDate == null || patientEventDetail.EventDate.DateTimePeriod.Length == 0)
 						{
 							X12Engine.BLL.X12._278.AAAManager.AddPatientEventDetailError("N", "AA", "C", "AddPatientEventDetailError Error");
 							isPatientEventDetailValid = false;
@@ -219,6 +219,7 @@ namespace X12Engine.BO.X12._278._005010X217
 						isPatientEventDetailValid = false;
 					}
 				}
+				if (!isPatientEventDetailValid) return false;
 				#endregion
 
 				#region HL Loop 3000C
@@ -265,17 +266,17 @@ namespace X12Engine.BO.X12._278._005010X217
 		{
 			foreach (Message _message in _messageList)
 			{
-				if (X12Engine.BLL.X12._278.AAAManager.UmoDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.UmoDetailAAA.Count > 0 && _message.UmoDetail != null)
 				{
 					_message.UmoDetail.RequestValidation = X12Engine.BLL.X12._278.AAAManager.UmoDetailAAA;
 				}
 
-				if (X12Engine.BLL.X12._278.AAAManager.RequesterDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.RequesterDetailAAA.Count > 0 && _message.RequesterDetail != null)
 				{
 					_message.RequesterDetail.RequestValidation = X12Engine.BLL.X12._278.AAAManager.RequesterDetailAAA;
 				}
 
-				if (X12Engine.BLL.X12._278.AAAManager.SubscriberDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.SubscriberDetailAAA.Count > 0 && _message.SubscriberDetail != null)
 				{
 					foreach (SubscriberDetail _subscriberDetail in _message.SubscriberDetail)
 					{
@@ -283,7 +284,7 @@ namespace X12Engine.BO.X12._278._005010X217
 					}
 				}
 
-				if (X12Engine.BLL.X12._278.AAAManager.DependentDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.DependentDetailAAA.Count > 0 && _message.DependentDetail != null)
 				{
 					foreach (DependentDetail _dependentDetail in _message.DependentDetail)
 					{
@@ -291,7 +292,7 @@ namespace X12Engine.BO.X12._278._005010X217
 					}
 				}
 
-				if (X12Engine.BLL.X12._278.AAAManager.PatientEventDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.PatientEventDetailAAA.Count > 0 && _message.PatientEventDetail != null)
 				{
 					foreach (PatientEventDetail _patientEventDetail in _message.PatientEventDetail)
 					{
@@ -299,7 +300,7 @@ namespace X12Engine.BO.X12._278._005010X217
 					}
 				}
 
-				if (X12Engine.BLL.X12._278.AAAManager.SubscriberDetailAAA.Count > 0)
+				if (X12Engine.BLL.X12._278.AAAManager.SubscriberDetailAAA.Count > 0 && _message.SubscriberDetail != null)
 				{
 					foreach (SubscriberDetail _subscriberDetail in _message.SubscriberDetail)
 					{

@@ -341,6 +341,7 @@ namespace X12Engine.BO.X12._278.XModel
             }
             catch (Exception)
             {
+                throw;
             }
         }
         public void UpdateServiceDetail()
@@ -394,6 +395,7 @@ namespace X12Engine.BO.X12._278.XModel
                 {
                     foreach (Message m in _messageList)
                     {
+                        idNo = 0;
                         if (m.UmoDetail != null && m.UmoDetail.UMOLevel != null)
                         {
                             idNo++;
@@ -445,6 +447,7 @@ namespace X12Engine.BO.X12._278.XModel
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
@@ -465,6 +468,7 @@ namespace X12Engine.BO.X12._278.XModel
             }
             catch (Exception)
             {
+                throw;
             }
         }
         public override string ToString()

@@ -235,6 +235,7 @@ namespace X12Engine.BO.X12._278
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 		public void UpdateServiceDetail()
@@ -254,6 +255,7 @@ namespace X12Engine.BO.X12._278
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 

@@ -259,7 +259,12 @@ namespace X12Engine.BO.X12._278.XModel
             if (_healthCareServicesReview != null)
                 Data += _healthCareServicesReview.ToString();
 
-            if (AAAManager.AuthorizationCount == 0)
+            if (_previousReviewAuthorizationNumber != null)
+                Data += _previousReviewAuthorizationNumber.ToString();
+
+            if (_previousReviewAdministrativeReferenceNumber != null)
+                Data += _previousReviewAdministrativeReferenceNumber.ToString();
+            else if (AAAManager.AuthorizationCount == 0)
             {
                 REF REF = new REF();
                 REF.ReferenceIdentificationQualifier = new IDENTIFIER("NT");

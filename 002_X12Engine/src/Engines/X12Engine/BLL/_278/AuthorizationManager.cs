@@ -104,6 +104,10 @@ namespace X12Engine.BLL.X12._278
                                 }
 
                                 feeAuthorizations = GetFeeAuthorization(feeVendor.FeeVendorSID, Utils.GetIntValue(patient.PatientSID), Utils.GetIntValue(feeVendor.Sta3n), fromDate, toDate, ped.AdmissionDateFrom, ped.AdmissionDateTo);
+                                if (feeAuthorizations == null)
+                                {
+                                    return responseMsg;
+                                }
                                 foreach (FeeAuthorization item in feeAuthorizations)
                                 {
                                     ped.FeeAuthorizations.Add(item);
@@ -206,7 +210,10 @@ namespace X12Engine.BLL.X12._278
                 }
                 
 
-                SaveMessageSegments(messageBase.SqlCommands, requestId);
+                if (!SaveMessageSegments(messageBase.SqlCommands, requestId))
+                {
+                    return responseMsg;
+                }
 
                 responseMsg = GetQueueResponse(message);
                 return responseMsg;
@@ -321,7 +328,7 @@ namespace X12Engine.BLL.X12._278
         /// </summary>
         /// <param name="feeVendorSID">integer: the FeeVendorSID for the vendor/provider.</param>
         /// <param name="patientSID">integer: the PatientSID for the patient.</param>
-        /// <returns>List of FeeAuthorization.</returns>
+        /// <returns>List of FeeAuthorization; null if the database fails.</returns>
         public List<FeeAuthorization> GetFeeAuthorization(int feeVendorSID, int patientSID, int sta3n, DateTime? fromDate, DateTime? toDate, DateTime? admissionDateFrom, DateTime? admissionDateTo)
         {
             List<FeeAuthorization> feeAuthorizations = new List<FeeAuthorization>();
@@ -376,9 +383,10 @@ namespace X12Engine.BLL.X12._278
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                Utils.LogEvent(string.Format("GetFeeAuthorization(): {0}. ", ex.Message) + "\r\n" + ex.StackTrace);
+                return null;
             }
             return feeAuthorizations;
         }
@@ -763,7 +771,7 @@ namespace X12Engine.BLL.X12._278
             }
         }
 
-        public void SaveMessageSegments(List<SqlCommand> sqlCommands, int requestId)
+        public bool SaveMessageSegments(List<SqlCommand> sqlCommands, int requestId)
         {
             try
             {
@@ -778,10 +786,12 @@ namespace X12Engine.BLL.X12._278
                         cmd.ExecuteNonQuery();
                     }
                 }
+                return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Utils.LogEvent(string.Format("SaveMessageSegments(): {0}. ", ex.Message) + "\r\n" + ex.StackTrace);
+                return false;
             }
         }
         

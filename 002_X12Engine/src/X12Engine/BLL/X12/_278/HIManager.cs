@@ -137,6 +137,19 @@ namespace X12Engine.BLL.X12._278
 
                 if (data.Length > 12)
                     hi.HealthCareCodeInformation12 = new HEALTH_CARE_CODE_INFORMATION(data[12]);
+
+                foreach (HEALTH_CARE_CODE_INFORMATION code in new[] { hi.HealthCareCodeInformation2, hi.HealthCareCodeInformation3, hi.HealthCareCodeInformation4,
+                    hi.HealthCareCodeInformation5, hi.HealthCareCodeInformation6, hi.HealthCareCodeInformation7, hi.HealthCareCodeInformation8,
+                    hi.HealthCareCodeInformation9, hi.HealthCareCodeInformation10, hi.HealthCareCodeInformation11, hi.HealthCareCodeInformation12 })
+                {
+                    DateTime dt;
+                    if (code != null && (!IdentifierCodes.Code.Validate("HealthCareCodeInformation", code.CodeListQualifierCode) || string.IsNullOrEmpty(code.IndustryCode1) ||
+                        (code.DateTimePeriodFormatQualifier != null && (code.DateTimePeriodFormatQualifier.Code != "D8" ||
+                        !DateTime.TryParseExact(code.DateTimePeriod, "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None, out dt)))))
+                    {
+                        requestValidation.Add(AAAManager.GetAAA("N", "AF", "C", "CommonManager.HIManager - Invalid/Missing Diagnosis Code(s)" + "\r\nSegment=" + segment));
+                    }
+                }
             }
 
             return hi;

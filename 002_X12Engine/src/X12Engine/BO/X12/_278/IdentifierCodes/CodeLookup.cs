@@ -14,7 +14,7 @@ namespace X12Engine.BO.X12._278.IdentifierCodes
             {
                 if (_DataRoutingCode == null)
                 {
-                    _DataRoutingCode = new List<DataRoutingCode>();
+                    List<DataRoutingCode> dataRoutingCodes = new List<DataRoutingCode>();
                     using (SqlConnection conn = new SqlConnection(Globals.DBConnectionString))
                     {
                         conn.Open();
@@ -37,11 +37,12 @@ namespace X12Engine.BO.X12._278.IdentifierCodes
                                     dataRoutingCode.Condition = reader["Condition"].ToString();
                                     dataRoutingCode.RouteValue = reader["RouteValue"].ToString();
                                     dataRoutingCode.QueueId = Convert.ToInt32(reader["QueueId"]);
-                                    _DataRoutingCode.Add(dataRoutingCode);
+                                    dataRoutingCodes.Add(dataRoutingCode);
                                 }
                             }
                         }
                     }
+                    _DataRoutingCode = dataRoutingCodes;
                 }
                 return _DataRoutingCode;
             }
@@ -55,7 +56,7 @@ namespace X12Engine.BO.X12._278.IdentifierCodes
             {
                 if (_CodeDictionary == null)
                 {
-                    _CodeDictionary = new Dictionary<string, string>(); ;
+                    Dictionary<string, string> codeDictionary = new Dictionary<string, string>(); ;
                     var key = "";
                     using (SqlConnection conn = new SqlConnection(Globals.DBConnectionString))
                     {
@@ -68,11 +69,12 @@ namespace X12Engine.BO.X12._278.IdentifierCodes
                                 while (reader.Read())
                                 {
                                     key = reader["LoopCode"].ToString() + reader["SegId"].ToString() + reader["Code"].ToString();
-                                    _CodeDictionary.Add(key, "T");
+                                    codeDictionary[key] = "T";
                                 }
                             }
                         }
                     }
+                    _CodeDictionary = codeDictionary;
                 }
                 return _CodeDictionary;
             }
@@ -152,7 +154,7 @@ namespace X12Engine.BO.X12._278.IdentifierCodes
                         }
                         else if (drCode.Condition == "NOT NULL")
                         {
-                            if (drCode.RouteValue.Length == 0)
+                            if (!string.IsNullOrEmpty(routeValue))
                             {
                                 settings.DataRoutingCode.Add(drCode);
                                 break;

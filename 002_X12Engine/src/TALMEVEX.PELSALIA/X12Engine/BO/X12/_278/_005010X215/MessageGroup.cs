@@ -397,6 +397,7 @@ namespace X12Engine.BO.X12._278._005010X215
             {
                 foreach (Message message in _messageList)
                 {
+                    id = 0;
                     if (message.UmoDetail != null && message.UmoDetail.UMOLevel != null)
                         message.UmoDetail.UMOLevel.HierarchicalIdNumber = (++id).ToString();
 
