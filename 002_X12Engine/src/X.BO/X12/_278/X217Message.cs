@@ -390,12 +390,11 @@ namespace X12Engine.BO.X12._278.XModel
         {
             try
             {
-                int idNo = 0;
                 if (_messageList != null)
                 {
                     foreach (Message m in _messageList)
                     {
-                        idNo = 0;
+                        int idNo = 0;
                         if (m.UmoDetail != null && m.UmoDetail.UMOLevel != null)
                         {
                             idNo++;

@@ -391,13 +391,11 @@ namespace X12Engine.BO.X12._278._005010X215
 
         public void UpdateSegmentIds()
         {
-            int id = 0;
-
             if (_messageList != null)
             {
                 foreach (Message message in _messageList)
                 {
-                    id = 0;
+                    int id = 0;
                     if (message.UmoDetail != null && message.UmoDetail.UMOLevel != null)
                         message.UmoDetail.UMOLevel.HierarchicalIdNumber = (++id).ToString();
 
