@@ -10,8 +10,6 @@ namespace AAT.Common.DAL
                                                             string FeeAuthorizationIEN,
                                                             string PatientIEN)
         {
-            BO.FeeAuthorization feeAuthorization = new BO.FeeAuthorization();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();
@@ -42,8 +40,6 @@ namespace AAT.Common.DAL
                                                             DateTime FromDate,
                                                             DateTime ToDate)
         {
-            BO.FeeAuthorization feeAuthorization = new BO.FeeAuthorization();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();

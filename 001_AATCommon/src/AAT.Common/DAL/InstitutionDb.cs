@@ -7,8 +7,6 @@ namespace AAT.Common.DAL
     {
         public BO.Institution GetInstitutionById(int Sta3n)
         {
-            BO.Institution institution = new BO.Institution();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();

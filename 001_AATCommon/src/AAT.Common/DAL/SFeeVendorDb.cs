@@ -7,8 +7,6 @@ namespace AAT.Common.DAL
     {
         public BO.SFeeVendor GetVendorByIDNumber(string IDNumber)
         {
-            BO.SFeeVendor feeVendor = new BO.SFeeVendor();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();

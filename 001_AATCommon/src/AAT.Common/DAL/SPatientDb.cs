@@ -9,8 +9,6 @@ namespace AAT.Common.DAL
 
         public BO.SPatient GetPatientByLastNameAndSSN(string PatientLastName, string PatientSSN)
         {
-            BO.SPatient sPatient = new BO.SPatient();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();
@@ -37,8 +35,6 @@ namespace AAT.Common.DAL
 
         public BO.SPatient GetPatientByNameAndDOB(string PatientLastName, string PatientFirstName, DateTime? DateOfBirth)
         {
-            BO.SPatient sPatient = new BO.SPatient();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();
@@ -65,8 +61,6 @@ namespace AAT.Common.DAL
 
         public BO.SPatient GetPatientById(int PatientSID)
         {
-            BO.SPatient sPatient = new BO.SPatient();
-
             using (SqlConnection cn = new SqlConnection(Properties.Settings.Default.AATConnection))
             {
                 cn.Open();
