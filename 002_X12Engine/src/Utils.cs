@@ -318,7 +318,7 @@ namespace X12Engine
                 dt = DateTime.Now - AAAManager.ProcessDateTime;
 
                 
-                string log = @"C:\Program Files\LordaLor\AETService\Logs\AETLog_" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + ".txt";
+                string log = @"C:\Program Files\VistAFee5010\AETService\Logs\AETLog_" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + ".txt";
 
                 if (File.Exists(log))
                 {
