@@ -12,10 +12,10 @@ namespace X12Engine.BLL.X12._278.XParse
         {
             UmoDetail detail = new UmoDetail();
             List<AAA> validations = new List<AAA>();
-            string[] p = loop.Split(Settings.Segment_Terminator);
-            if (p != null)
+            string[] segments = loop.Split(Settings.Segment_Terminator);
+            if (segments != null)
             {
-                foreach (string s in p)
+                foreach (string s in segments)
                 {
                     if (string.IsNullOrEmpty(s))
                     {

@@ -29,7 +29,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                     if (fields != null && !string.IsNullOrEmpty(fields[0]))
                     {
                         string segmentId = fields[0].ToUpper();
-                        string tmpSegment = fields.Length > 1 ? fields[1].ToUpper() : "";
+                        string qualifier = fields.Length > 1 ? fields[1].ToUpper() : "";
 
                         if (segmentId == "HL")
                             patientEventDetail.PatientEventLevel = HLManager.Parse(segment);
@@ -48,40 +48,40 @@ namespace X12Engine.BLL.X12._278._005010X217
                         else if (segmentId == "HCR")
                             patientEventDetail.HealthCareServicesReview = HCRManager.Parse(segment);
 
-                        else if (segmentId == "REF" && tmpSegment == "BB")
+                        else if (segmentId == "REF" && qualifier == "BB")
                             patientEventDetail.PreviousReviewAuthorizationNumber = REFManager.Parse(segment);
 
-                        else if (segmentId == "REF" && tmpSegment == "NT")
+                        else if (segmentId == "REF" && qualifier == "NT")
                             patientEventDetail.PreviousReviewAdministrativeReferenceNumber = REFManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "439")
+                        else if (segmentId == "DTP" && qualifier == "439")
                             patientEventDetail.AccidentDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "484")
+                        else if (segmentId == "DTP" && qualifier == "484")
                             patientEventDetail.LastMenstrualPeriodDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "ABC")
+                        else if (segmentId == "DTP" && qualifier == "ABC")
                             patientEventDetail.EstimatedDateOfBirth = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "431")
+                        else if (segmentId == "DTP" && qualifier == "431")
                             patientEventDetail.OnsetOfCurrentSymptomsOrIllnessDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "AAH")
+                        else if (segmentId == "DTP" && qualifier == "AAH")
                             patientEventDetail.EventDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "435")
+                        else if (segmentId == "DTP" && qualifier == "435")
                             patientEventDetail.AdmissionDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "096")
+                        else if (segmentId == "DTP" && qualifier == "096")
                             patientEventDetail.DischargeDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "102")
+                        else if (segmentId == "DTP" && qualifier == "102")
                             patientEventDetail.CertificationIssueDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "036")
+                        else if (segmentId == "DTP" && qualifier == "036")
                             patientEventDetail.CertificationExpirationDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "007")
+                        else if (segmentId == "DTP" && qualifier == "007")
                             patientEventDetail.CertificationEffectiveDate = DTPManager.Parse(segment);
                             
                         else if (segmentId == "HI")
@@ -90,25 +90,25 @@ namespace X12Engine.BLL.X12._278._005010X217
                         else if (segmentId == "HSD")
                             patientEventDetail.HealthCareServicesDelivery = HSDManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "07")
+                        else if (segmentId == "CRC" && qualifier == "07")
                             patientEventDetail.AmbulanceCertificationInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "08")
+                        else if (segmentId == "CRC" && qualifier == "08")
                             patientEventDetail.ChiropracticCertificationInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "09")
+                        else if (segmentId == "CRC" && qualifier == "09")
                             patientEventDetail.DurableMedicalEquipmentInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "11")
+                        else if (segmentId == "CRC" && qualifier == "11")
                             patientEventDetail.OxygenTherapyCertificationInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "75")
+                        else if (segmentId == "CRC" && qualifier == "75")
                             patientEventDetail.FunctionalLimitationsInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "76")
+                        else if (segmentId == "CRC" && qualifier == "76")
                             patientEventDetail.ActivitiesPermittedInformation = CRCManager.Parse(segment);
 
-                        else if (segmentId == "CRC" && tmpSegment == "77")
+                        else if (segmentId == "CRC" && qualifier == "77")
                             patientEventDetail.MentalStatusInformation = CRCManager.Parse(segment);
 
                         else if (segmentId == "CL1")
@@ -139,7 +139,7 @@ namespace X12Engine.BLL.X12._278._005010X217
 
                         else if (Utils.IsEntitySegment(segmentId))
                         {
-                            if (Utils.IsTransportEntity(tmpSegment) | addingTransportProvider)
+                            if (Utils.IsTransportEntity(qualifier) | addingTransportProvider)
                             {
                                 addingTransportProvider = true;
                                 addingContact = false;
@@ -158,7 +158,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                                 tmpTransportEntity = EntityBaseManager.Parse(segment, tmpTransportEntity);
                             }
 
-                            else if (Utils.IsContactEntity(tmpSegment) | addingContact)
+                            else if (Utils.IsContactEntity(qualifier) | addingContact)
                             {
                                 addingContact = true;
                                 addingTransportProvider = false;

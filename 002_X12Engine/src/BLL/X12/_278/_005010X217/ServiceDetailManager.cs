@@ -28,7 +28,7 @@ namespace X12Engine.BLL.X12._278._005010X217
                     if (fields != null && !string.IsNullOrEmpty(fields[0]))
                     {
                         string segmentId = fields[0].ToUpper();
-                        string tmpSegment = fields.Length > 1 ? fields[1].ToUpper() : "";
+                        string qualifier = fields.Length > 1 ? fields[1].ToUpper() : "";
 
                         if (segmentId == "HL")
                             serviceDetail.ServiceLevel = HLManager.Parse(segment);
@@ -47,22 +47,22 @@ namespace X12Engine.BLL.X12._278._005010X217
                         else if (segmentId == "HCR")
                             serviceDetail.HealthCareServicesReview = HCRManager.Parse(segment);
 
-                        else if (segmentId == "REF" && tmpSegment == "BB")
+                        else if (segmentId == "REF" && qualifier == "BB")
                             serviceDetail.PreviousReviewAuthorizationNumber = REFManager.Parse(segment);
 
-                        else if (segmentId == "REF" && tmpSegment == "NT")
+                        else if (segmentId == "REF" && qualifier == "NT")
                             serviceDetail.PreviousReviewAdministrativeReferenceNumber = REFManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "472")
+                        else if (segmentId == "DTP" && qualifier == "472")
                             serviceDetail.ServiceDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "102")
+                        else if (segmentId == "DTP" && qualifier == "102")
                             serviceDetail.CertificationIssueDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "036")
+                        else if (segmentId == "DTP" && qualifier == "036")
                             serviceDetail.CertificationExpirationDate = DTPManager.Parse(segment);
 
-                        else if (segmentId == "DTP" && tmpSegment == "007")
+                        else if (segmentId == "DTP" && qualifier == "007")
                             serviceDetail.CertificationEffectiveDate = DTPManager.Parse(segment);
 
                         else if (segmentId == "HI")
@@ -101,7 +101,7 @@ namespace X12Engine.BLL.X12._278._005010X217
 
                         else if (Utils.IsEntitySegment(segmentId))
                         {
-                            if (Utils.IsContactEntity(tmpSegment) | addingContact)
+                            if (Utils.IsContactEntity(qualifier) | addingContact)
                             {
                                 addingContact = true;
                                 serviceDetail.AdditionalServiceInformationContactName = EntityBaseManager.Parse(segment, serviceDetail.AdditionalServiceInformationContactName);

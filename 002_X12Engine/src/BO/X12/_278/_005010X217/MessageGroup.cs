@@ -319,19 +319,19 @@ namespace X12Engine.BO.X12._278._005010X217
 				{
 					if (_message.PatientEventDetail != null)
 					{
-						foreach (PatientEventDetail _pepatientievw in _message.PatientEventDetail)
+						foreach (PatientEventDetail _patientEventDetail in _message.PatientEventDetail)
 						{
 							if (string.IsNullOrEmpty(uak))
 							{
-								if (_pepatientievw.PreviousReviewAuthorizationNumber != null)
+								if (_patientEventDetail.PreviousReviewAuthorizationNumber != null)
 								{
-									uak = _pepatientievw.PreviousReviewAuthorizationNumber.ReferenceIdentification;
+									uak = _patientEventDetail.PreviousReviewAuthorizationNumber.ReferenceIdentification;
 									return uak;
 								}
 								else
-									if (_pepatientievw.PreviousReviewAdministrativeReferenceNumber != null)
+									if (_patientEventDetail.PreviousReviewAdministrativeReferenceNumber != null)
 									{
-										uak = _pepatientievw.PreviousReviewAdministrativeReferenceNumber.ReferenceIdentification;
+										uak = _patientEventDetail.PreviousReviewAdministrativeReferenceNumber.ReferenceIdentification;
 										return uak;
 									}
 							}
