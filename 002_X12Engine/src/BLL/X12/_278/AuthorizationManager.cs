@@ -32,30 +32,25 @@ namespace X12Engine.BLL.X12._278
             };
 
             
-            string feeAuthorizationIEN = "";
+            string feeAuthorizationSIDs = "";
             int lengthValue = 0;
-            MessageBase messageBase = new MessageBase();
-            int i = 0;
+            int authorizationCount = 0;
             int sta3n = 0;
-            string d = string.Empty;
-            string uakValue = string.Empty;
+            string interchange = message;
+            string lengthText = string.Empty;
 
-            string responseMsg = "";
+            string responseMsg = GetErrorResponse(message);
 
-            responseMsg = GetErrorResponse(message);
-
-            d = message;
-
-            if (d.Length >= 6)
+            if (interchange.Length >= 6)
             {
-                uakValue = d.Substring(0, 6);
-                Int32.TryParse(uakValue, out lengthValue);
-                d = d.Substring(6);
+                lengthText = interchange.Substring(0, 6);
+                Int32.TryParse(lengthText, out lengthValue);
+                interchange = interchange.Substring(6);
             }
-            d = d.Substring(6);
+            interchange = interchange.Substring(6);
 
-            MessageBaseManager messageManager = new MessageBaseManager();
-            messageBase = messageManager.ParseSegments(d);
+            MessageBaseManager messageBaseManager = new MessageBaseManager();
+            MessageBase messageBase = messageBaseManager.ParseSegments(interchange);
 
             if (!messageBase.ValidConnection)
             {
@@ -64,8 +59,7 @@ namespace X12Engine.BLL.X12._278
                 return responseMsg;
             }
 
-            List<PatientEventDetail> pedList = new List<PatientEventDetail>();
-            pedList = messageBase.PatientEventDetails;
+            List<PatientEventDetail> pedList = messageBase.PatientEventDetails;
 
             if (messageBase.ErrorFound || !messageBase.ValidateMessage())
             {
@@ -74,13 +68,10 @@ namespace X12Engine.BLL.X12._278
             else
             {
                 request.FeeVendorIDNumber = messageBase.FeeVendorIDNumber;
-                SPatient patient = new SPatient();
-                List<SFeeVendor> feeVendors = new List<SFeeVendor>();
+                SPatient patient = messageBase.Patient;
+                List<SFeeVendor> feeVendors = messageBase.FeeVendors;
                 List<SFeeVendor> feeVendorsWithAuths = new List<SFeeVendor>();
                 List<FeeAuthorization> feeAuthorizations = new List<FeeAuthorization>();
-
-                patient = messageBase.Patient;
-                feeVendors = messageBase.FeeVendors;
 
                 if (patient != null && Utils.GetIntValue(patient.PatientSID) > 0)
                 {
@@ -111,9 +102,9 @@ namespace X12Engine.BLL.X12._278
                                 foreach (FeeAuthorization item in feeAuthorizations)
                                 {
                                     ped.FeeAuthorizations.Add(item);
-                                    feeAuthorizationIEN += item.FeeAuthorizationSID + ", ";
+                                    feeAuthorizationSIDs += item.FeeAuthorizationSID + ", ";
                                 }
-                                i = i + Enumerable.Count<FeeAuthorization>(feeAuthorizations);
+                                authorizationCount = authorizationCount + Enumerable.Count<FeeAuthorization>(feeAuthorizations);
                                 if (Enumerable.Count<FeeAuthorization>(feeAuthorizations) > 0)
                                 {
                                     feeVendorsWithAuths.Add(feeVendor);
@@ -123,9 +114,9 @@ namespace X12Engine.BLL.X12._278
                     }
                 }
 
-                AAAManager.AuthorizationCount = i;
+                AAAManager.AuthorizationCount = authorizationCount;
 
-                if (i == 0)
+                if (authorizationCount == 0)
                 {
                     messageBase.AddErrorToPatientEvent("N", "AA", "C", "Authorization Number Not Found.");
                 }
@@ -133,9 +124,9 @@ namespace X12Engine.BLL.X12._278
                 {
                     request.PatientSID = Utils.GetIntValue(patient.PatientSID);
 
-                    if (feeAuthorizationIEN.Length > 2)
+                    if (feeAuthorizationSIDs.Length > 2)
                     {
-                        feeAuthorizationIEN = feeAuthorizationIEN.Substring(0, feeAuthorizationIEN.Length - 2);
+                        feeAuthorizationSIDs = feeAuthorizationSIDs.Substring(0, feeAuthorizationSIDs.Length - 2);
                     }
                     foreach (SFeeVendor feeVendor in feeVendorsWithAuths)
                     {
@@ -173,15 +164,15 @@ namespace X12Engine.BLL.X12._278
             {
                 return responseMsg;
             }
-            AAAManager.LogMessages.AppendLine("AuthorizationCount = " + i);
+            AAAManager.LogMessages.AppendLine("AuthorizationCount = " + authorizationCount);
 
             ResponseLog responseLog = new ResponseLog
                 {
                     RequestId = requestId,
                     ResponseSent = DateTime.Now,
                     MessageText = response,
-                    FeeAuthorizationSIDs = feeAuthorizationIEN,
-                    AuthorizationCount = i,
+                    FeeAuthorizationSIDs = feeAuthorizationSIDs,
+                    AuthorizationCount = authorizationCount,
                     LogEvent = AAAManager.LogMessages.ToString(),
                     VendorQualifier = messageBase.VendorQualifier,
                     FeeVendorID = messageBase.FeeVendorIDNumber,
@@ -296,9 +287,7 @@ namespace X12Engine.BLL.X12._278
         {
             try
             {
-                TimeSpan RLength;
-                RLength = new TimeSpan();
-                RLength = DateTime.Now - AAAManager.ProcessDateTime;
+                TimeSpan RLength = DateTime.Now - AAAManager.ProcessDateTime;
                 string ConLogFile = @"C:\Program Files\VistAFee5010\AETService\Logs\AETLog_" + DateTime.Now.Year + DateTime.Now.Month + DateTime.Now.Day + ".txt";
                 if (System.IO.File.Exists(ConLogFile))
                 {
@@ -717,7 +706,7 @@ namespace X12Engine.BLL.X12._278
                         cmd.Parameters.AddWithValue("@RequestReceived", request.RequestReceived);
                         cmd.Parameters.AddWithValue("@UAK", request.UAK);
                         cmd.Parameters.AddWithValue("@MessageText", request.MessageText);
-                        cmd.Parameters.AddWithValue("@PatientSID", Utils.GetIntValue(request.PatientSID));
+                        cmd.Parameters.AddWithValue("@PatientSID", request.PatientSID);
                         cmd.Parameters.AddWithValue("@FeeVendorIDNumber", request.FeeVendorIDNumber);
 
                         requestId = (int)cmd.ExecuteScalar();
@@ -747,7 +736,7 @@ namespace X12Engine.BLL.X12._278
 
                         cmd.Parameters.AddWithValue("@RequestId", response.RequestId);
                         cmd.Parameters.AddWithValue("@ResponseSent", response.ResponseSent);
-                        cmd.Parameters.AddWithValue("@Sta3n", Utils.GetIntValue(response.Sta3n));
+                        cmd.Parameters.AddWithValue("@Sta3n", response.Sta3n);
                         cmd.Parameters.AddWithValue("@FeeAuthorizationSIDs", response.FeeAuthorizationSIDs);
                         cmd.Parameters.AddWithValue("@RequestStatus", "");
                         cmd.Parameters.AddWithValue("@AdminReferenceNumber", "");

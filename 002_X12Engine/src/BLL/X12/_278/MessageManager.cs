@@ -56,10 +56,8 @@ namespace X12Engine.BLL.X12._278
                                         break;
 
                                     case "HL":
-                                        string hlIndex = string.Empty;
-                                        string hlType = string.Empty;
-                                        hlIndex = de[1];
-                                        hlType = de[3].ToUpper();
+                                        string hlIndex = de[1];
+                                        string hlType = de[3].ToUpper();
                                         if (Utils.Contains(hlIds, hlIndex))
                                         {
                                              m.ErrorFound=true;
@@ -225,8 +223,7 @@ namespace X12Engine.BLL.X12._278
                                         {
                                             if (m.SubscriberDetail == null)
                                                 m.SubscriberDetail = new List<SubscriberDetail>();
-                                            SubscriberDetail subscriberDetail = new SubscriberDetail();
-                                            subscriberDetail = SubscriberDetailManager.Parse(parentTransaction);
+                                            SubscriberDetail subscriberDetail = SubscriberDetailManager.Parse(parentTransaction);
                                             string dobString = subscriberDetail.SubscriberName.DemographicInformation != null && subscriberDetail.SubscriberName.DemographicInformation.DateTimePeriod != null ?
                                                 subscriberDetail.SubscriberName.DemographicInformation.DateTimePeriod : "";
                                             messageBase.DateOfBirth = dobString.Trim();
@@ -401,8 +398,7 @@ namespace X12Engine.BLL.X12._278
                                         {
                                             if (m.PatientEventDetail == null)
                                                 m.PatientEventDetail = new List<PatientEventDetail>();
-                                            PatientEventDetail patientEventDetail = new PatientEventDetail();
-                                            patientEventDetail = PatientEventDetailManager.Parse(parentTransaction);
+                                            PatientEventDetail patientEventDetail = PatientEventDetailManager.Parse(parentTransaction);
                                             m.PatientEventDetail.Add(patientEventDetail);
                                             if (patientEventDetail.PatientEventTraceNumber != null)
                                             {
@@ -462,16 +458,16 @@ namespace X12Engine.BLL.X12._278
                                             string requestType = patientEventDetail.HealthCareServicesReviewInformation != null && 
                                                 patientEventDetail.HealthCareServicesReviewInformation.RequestCategoryCode != null  ?
                                                 patientEventDetail.HealthCareServicesReviewInformation.RequestCategoryCode.Code : "";
-                                            bool skipAdmissionDateCheck = true;
+                                            bool admissionDateValid = true;
                                             if (requestType == "AR")
                                             {
                                                 if (admissionDateFrom == null)
                                                 {
                                                     patientEventDetail.RequestValidation.Add(AAAManager.GetAAA("N", "57", "C", "Invalid/missing admission date."));
-                                                    skipAdmissionDateCheck = false;
+                                                    admissionDateValid = false;
                                                 }
                                             }
-                                            if (multiPatient && skipAdmissionDateCheck)
+                                            if (multiPatient && admissionDateValid)
                                             {
                                                 List<PatientVendor> patientVendor=new AuthorizationManager().GetPatientVendor(SSN, eventFromDate, eventToDate,admissionDateFrom,admissionDateTo,vendorIDNumber,feeVendorNPI,medicareID);
                                                
@@ -501,12 +497,12 @@ namespace X12Engine.BLL.X12._278
                                                         }
                                                     }
                                                     messageBase.Patient = patient;
-                                                    List<SFeeVendor> feeVendorName = new List<SFeeVendor>();
+                                                    List<SFeeVendor> patientFeeVendors = new List<SFeeVendor>();
                                                     foreach (PatientVendor pv in patientVendor)
                                                     {
-                                                        feeVendorName.Add(new AuthorizationManager().GetVendorBySID(pv.FeeVendorSID));
+                                                        patientFeeVendors.Add(new AuthorizationManager().GetVendorBySID(pv.FeeVendorSID));
                                                     }
-                                                    messageBase.FeeVendors = feeVendorName;
+                                                    messageBase.FeeVendors = patientFeeVendors;
                                                 }
                                                 else
                                                 {
@@ -666,8 +662,7 @@ namespace X12Engine.BLL.X12._278
                                         {
                                             if (m.ServiceDetail == null)
                                                 m.ServiceDetail = new List<ServiceDetail>();
-                                            ServiceDetail serviceDetail = new ServiceDetail();
-                                            serviceDetail = ServiceDetailManager.Parse(parentTransaction);
+                                            ServiceDetail serviceDetail = ServiceDetailManager.Parse(parentTransaction);
                                             int serviceProviderNameCount = 0;
                                             {
                                                 string requestType = serviceDetail.HealthCareServicesReviewInformation != null && serviceDetail.HealthCareServicesReviewInformation.RequestCategoryCode != null  ?
