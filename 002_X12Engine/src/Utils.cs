@@ -304,8 +304,7 @@ namespace X12Engine
             }
             catch (Exception)
             {
-                DateTime? d = null;
-                return d;
+                return null;
 
             }
         }
@@ -314,8 +313,7 @@ namespace X12Engine
         {
             try
             {
-                TimeSpan dt = new TimeSpan();
-                dt = DateTime.Now - AAAManager.ProcessDateTime;
+                TimeSpan dt = DateTime.Now - AAAManager.ProcessDateTime;
 
                 
                 string log = @"C:\Program Files\VistAFee5010\AETService\Logs\AETLog_" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + ".txt";

@@ -36,10 +36,8 @@ namespace X12Engine.BLL.X12._278._005010X217 {
                                         value.TransactionSetTrailer=BLL.X12._278.SEManager.Parse(segment); 
                                         break;
                                     case "HL":
-                                        String id=String.Empty;
-                                        String hl_level_code=String.Empty;
-                                        id=elements[1];
-                                        hl_level_code=elements[3].ToUpper();
+                                        String id=elements[1];
+                                        String hl_level_code=elements[3].ToUpper();
                                         //identified with HL
                                         if(_278.Utils.Contains(hierarchical_ids,id)) {
                                         } else {

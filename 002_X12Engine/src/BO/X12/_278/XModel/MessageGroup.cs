@@ -184,7 +184,7 @@ namespace X12Engine.BO.X12._278.XModel
                     subscriberDetail.SubscriberName.IndividualOrOrganizationName.EntityIdentifierCode = new IDENTIFIER("IL");
                     subscriberDetail.SubscriberName.IndividualOrOrganizationName.EntityTypeQualifier = new IDENTIFIER("1");
                     subscriberDetail.SubscriberName.IndividualOrOrganizationName.IdentificationCodeQualifier = new IDENTIFIER("MI");
-                    subscriberDetail.SubscriberName.IndividualOrOrganizationName.IdentificationCode = sPatient.PatientSSN.ToString();
+                    subscriberDetail.SubscriberName.IndividualOrOrganizationName.IdentificationCode = sPatient.PatientSSN;
                     subscriberDetail.SubscriberName.IndividualOrOrganizationName.NameLastOrOrganizationName = sPatient.PatientLastName;
                     subscriberDetail.SubscriberName.IndividualOrOrganizationName.NameFirst = sPatient.PatientFirstName;
                     if (m.SubscriberDetail[0].SubscriberTraceNumber != null)
@@ -321,8 +321,7 @@ namespace X12Engine.BO.X12._278.XModel
                             else
                             {
                                 AAAManager.LogMessages.AppendLine("patientEventDetails " + i + " has no authorizations");
-                                PatientEventDetail patientEventDetail = new PatientEventDetail();
-                                patientEventDetail = patientEventDetails[i];
+                                PatientEventDetail patientEventDetail = patientEventDetails[i];
                                 patientEventDetail.MessageText = null;
                                 hierarchialChildCode = "1";
                                 if (i == patientEventDetails.Count - 1)
